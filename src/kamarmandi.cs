@@ -1,0 +1,59 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+/// <summary>
+/// Gaze button that loads the scene "kamar mandi" after GazeTriggerTime seconds of continuous gaze.
+/// </summary>
+public class kamarmandi : MonoBehaviour
+{
+    public UnityEvent OnGazeClick;
+    public Image ButtonImage;
+    private bool isLoading = false;
+    private float counter = 0;
+    public float GazeTriggerTime = 3;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (isLoading)
+        {
+            counter += Time.deltaTime;
+            // Default 3 seconds; at 60 fps that is about 180 frames.
+            if (counter >= GazeTriggerTime)
+            {
+                SceneManager.LoadScene("kamar mandi");
+                
+                // Listeners run in the same frame as the load request.
+                OnGazeClick.Invoke();
+            }
+        }
+    }
+    public void WhiteColor()
+    {
+        ButtonImage.color = Color.white;
+    }
+
+    public void RedColor()
+    {
+        ButtonImage.color = Color.red;
+    }
+    public void OnGazeEnter()
+    {
+        RedColor();
+        isLoading = true;
+    }
+
+    public void OnGazeExit()
+    {
+        // Exiting resets the counter so a later glance starts a fresh dwell.
+        isLoading = false;
+        counter = 0;
+        WhiteColor();
+    }
+}
