@@ -66,7 +66,8 @@ public sealed class Host
     /// </summary>
     public bool Run(float seconds, float deltaTime)
     {
-        for (int frame = 0; frame < Math.Round(seconds / deltaTime); frame++)
+        double frames = Math.Round(seconds / deltaTime);
+        for (int frame = 0; frame < frames; frame++)
         {
             if (Frame(deltaTime))
             {
