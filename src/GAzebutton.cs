@@ -28,7 +28,6 @@ public class GAzebutton : MonoBehaviour
             // Seconds of continuous gaze, e.g. 3 by default, so at 60 fps roughly 180 frames.
             if (counter >= GazeTriggerTime)
             {
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("Tes2");
                 // Runs after LoadScene is requested, so listeners act before the scene actually
                 // switches at frame end.

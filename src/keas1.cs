@@ -28,7 +28,6 @@ public class keas1 : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
                
-                  Scene scene = SceneManager.GetActiveScene();
                         SceneManager.LoadScene("as1");
                
                 // Listeners run in the same frame as the load request.

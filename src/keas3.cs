@@ -28,7 +28,6 @@ public class keas3 : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("as3");
 
                 // Listeners run in the same frame as the load request.

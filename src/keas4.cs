@@ -28,7 +28,6 @@ public class keas4 : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("as4");
 
                 // Listeners run in the same frame as the load request.

@@ -29,7 +29,6 @@ public class kebelakang_38B : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("38B_r_belakang");
 
                 // Listeners run in the same frame as the load request.

@@ -29,7 +29,6 @@ public class kefacade_38B : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("38B_r_facade");
 
                 // Listeners run in the same frame as the load request.

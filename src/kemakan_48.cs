@@ -28,7 +28,6 @@ public class kemakan_48 : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("48_r_makan");
 
                 // Listeners run in the same frame as the load request.

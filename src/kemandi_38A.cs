@@ -28,7 +28,6 @@ public class kemandi_38A : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("38_r_mandi");
 
                 // Listeners run in the same frame as the load request.

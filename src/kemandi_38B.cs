@@ -28,7 +28,6 @@ public class kemandi_38B : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("38B_r_mandi");
 
                 // Listeners run in the same frame as the load request.

@@ -28,7 +28,6 @@ public class kemandi_48 : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("48_r_mandi");
 
                 // Listeners run in the same frame as the load request.

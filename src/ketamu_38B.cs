@@ -28,7 +28,6 @@ public class ketamu_38B : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("38B_r_tamu");
 
                 // Listeners run in the same frame as the load request.

@@ -28,7 +28,6 @@ public class ketamu_48 : MonoBehaviour
             if (counter >= GazeTriggerTime)
             {
 
-                Scene scene = SceneManager.GetActiveScene();
                 SceneManager.LoadScene("48_r_tamu");
 
                 // Listeners run in the same frame as the load request.
